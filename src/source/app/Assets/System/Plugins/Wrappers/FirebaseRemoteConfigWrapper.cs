@@ -1,0 +1,52 @@
+using Firebase.RemoteConfig;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading.Tasks;
+using UnityEngine;
+
+namespace Firebase.Plugins
+{
+    public class FirebaseRemoteConfigWrapper : IConfigServiceWrapper
+    {
+        public virtual Task FetchAsync()
+        {
+            Debug.Log("FBRC FetchAsync called");
+
+            return FirebaseRemoteConfig.FetchAsync(TimeSpan.FromHours(1));
+        }
+
+        [Conditional("DEBUG")]
+        private void SetDebugMode()
+        {
+            FirebaseRemoteConfig.Settings = new ConfigSettings()
+            {
+                IsDeveloperMode = true
+            };
+        }
+
+        public virtual bool ApplyFetched()
+        {
+            Debug.Log("FBRC ApplyFetched called");
+
+            var result = FirebaseRemoteConfig.ActivateFetched();
+
+            return result;
+        }
+
+        public virtual IEnumerable<string> GetKeys(string configNamespace)
+        {
+            var keys = FirebaseRemoteConfig.GetKeysByPrefix(configNamespace).ToList();
+
+            Debug.Log(string.Format("Keys from FBRC: {0}", keys.Aggregate("", (s, s1) => string.IsNullOrEmpty(s) ? s1 : s + ", " + s1)));
+
+            return keys;
+        }
+
+        public virtual ConfigValueWrapper GetValue(string key, string configNamespace)
+        {
+            return new ConfigValueWrapper(FirebaseRemoteConfig.GetValue(key, (string)null), x => x.Replace("<NEWLINE>", "\r\n"));
+        }
+    }
+}
