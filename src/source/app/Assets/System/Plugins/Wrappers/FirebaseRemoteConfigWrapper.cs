@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
 using UnityEngine;
+using Debug = UnityEngine.Debug;
 
 namespace Firebase.Plugins
 {
@@ -13,6 +14,8 @@ namespace Firebase.Plugins
         public virtual Task FetchAsync()
         {
             Debug.Log("FBRC FetchAsync called");
+
+            SetDebugMode();
 
             return FirebaseRemoteConfig.FetchAsync(TimeSpan.FromHours(1));
         }
