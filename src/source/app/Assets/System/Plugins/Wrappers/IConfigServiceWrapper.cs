@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
+
 namespace Firebase.Plugins
 {
     public interface IConfigServiceWrapper
