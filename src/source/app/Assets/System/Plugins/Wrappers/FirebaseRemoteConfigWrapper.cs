@@ -49,7 +49,7 @@ namespace Firebase.Plugins
 
         public virtual ConfigValueWrapper GetValue(string key, string configNamespace)
         {
-            return new ConfigValueWrapper(FirebaseRemoteConfig.GetValue(key, (string)null), x => x.Replace("<NEWLINE>", "\r\n"));
+            return new ConfigValueWrapper(FirebaseRemoteConfig.GetValue(key, null), x => x.Replace("<NEWLINE>", "\r\n"));
         }
     }
 }
