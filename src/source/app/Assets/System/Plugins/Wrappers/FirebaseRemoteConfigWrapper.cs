@@ -33,9 +33,7 @@ namespace Firebase.Plugins
         {
             Debug.Log("FBRC ApplyFetched called");
 
-            var result = FirebaseRemoteConfig.ActivateFetched();
-
-            return result;
+            return FirebaseRemoteConfig.ActivateFetched();
         }
 
         public virtual IEnumerable<string> GetKeys(string configNamespace)
