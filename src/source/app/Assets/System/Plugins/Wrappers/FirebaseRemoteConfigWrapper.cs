@@ -40,7 +40,7 @@ namespace Firebase.Plugins
         {
             var keys = FirebaseRemoteConfig.GetKeysByPrefix(configNamespace).ToList();
 
-            Debug.Log(string.Format("Keys from FBRC: {0}", keys.Aggregate("", (s, s1) => string.IsNullOrEmpty(s) ? s1 : s + ", " + s1)));
+            Debug.Log(string.Format("Keys from FBRC: {0}", keys.Aggregate("", (joined, key) => string.IsNullOrEmpty(joined) ? key : joined + ", " + key)));
 
             return keys;
         }
